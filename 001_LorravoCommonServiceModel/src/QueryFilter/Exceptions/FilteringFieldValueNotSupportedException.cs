@@ -1,0 +1,18 @@
+using System;
+using Lorravo.Common.ServiceModel.Exceptions;
+
+namespace Lorravo.Common.ServiceModel.QueryFilter.Exceptions
+{
+    /// <summary>
+    /// Keeps the conversion failure as innerException while the user sees only the field and value.
+    /// </summary>
+    public class FilteringFieldValueNotSupportedException : QueryFilterArgumentException, ILorravoUserException
+    {
+        public FilteringFieldValueNotSupportedException(string fieldName, string fieldValue, Exception innerException = null) 
+            : base($"Filtr dla pola {fieldName} nie potrafi obsłużyć wartości {fieldValue}", innerException)
+        {
+        }
+
+        public string UserMessage { get { return Message; } }
+    }
+}

@@ -1,0 +1,15 @@
+using Lorravo.Common.ServiceModel.Exceptions;
+
+namespace Lorravo.Common.ServiceModel.QueryFilter.Exceptions
+{
+    /// <summary>
+    /// The user sees the raw direction text that was rejected.
+    /// </summary>
+    public class SortingDirectionNotSupportedException : QueryFilterArgumentException, ILorravoUserException
+    {
+        public SortingDirectionNotSupportedException(string direction) : base($"Kierunek sortowania {direction} nie jest wspierany przez mechanizm sortujący")
+        {
+        }
+        public string UserMessage { get { return Message; } }
+    }
+}

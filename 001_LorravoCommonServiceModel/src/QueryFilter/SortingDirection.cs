@@ -1,0 +1,8 @@
+namespace Lorravo.Common.ServiceModel.QueryFilter
+{
+    public enum SortingDirection
+    {
+        Asc,
+        Desc
+    }
+}
