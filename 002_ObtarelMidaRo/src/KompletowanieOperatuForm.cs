@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Obtarel.MidaRo.Dto;
-using Obtarel.MidaRo.DataTable;
 using Obtarel.MidaRo.Enum;
 using Obtarel.MidaRo.Extensions;
 using Obtarel.MidaRo.Managers;

@@ -43,6 +43,14 @@ namespace Obtarel.MidaRo
 		}
 
 		/// <summary>
+		///     Dopisanie informacji do pliku logu z bieżącą datą.
+		/// </summary>
+		public static void AddInformationToLogFile(string message, string stack)
+		{
+			AddInformationToLogFile(DateTime.Now, message, stack);
+		}
+
+		/// <summary>
 		///     Dopisanie informacji do pliku logu.
 		/// </summary>
 		/// <param name="dateTime">Data zapisu.</param>

@@ -15,4 +15,8 @@ namespace Lorravo.Common.ServiceModel.QueryFilter
     {
         SortingRuleDto[] Sort { get; set; }
     }
+
+    public interface ISearchQuery : IPagedQuery, IFilteredQuery, ISortedQuery
+    {
+    }
 }

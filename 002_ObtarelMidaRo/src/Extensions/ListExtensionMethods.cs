@@ -10,7 +10,7 @@ namespace Obtarel.MidaRo.Extensions
         /// Columns follow T's property descriptors in order; an empty list gives a table with
         /// columns and no rows.
         /// </summary>
-        public static DataTable ListToDataTable<T>(IList<T> data)
+        public static DataTable ListToDataTable<T>(this IList<T> data)
         {
             PropertyDescriptorCollection prop = TypeDescriptor.GetProperties(typeof(T));
             DataTable table = new DataTable();

@@ -34,7 +34,7 @@ namespace Obtarel.MidaRo.Managers
             LogCreator.AddInformationToLogFile($"Włączone protokoły: {ServicePointManager.SecurityProtocol}", string.Empty);
             LogCreator.AddInformationToLogFile($"Dostępne protokoły: ", string.Empty);
             
-            var dostepneProtoloyBezpieczenstwa = Enum.GetValues(typeof(SecurityProtocolType));
+            var dostepneProtoloyBezpieczenstwa = System.Enum.GetValues(typeof(SecurityProtocolType));
             foreach (var item in dostepneProtoloyBezpieczenstwa)
             {
                 LogCreator.AddInformationToLogFile(item.ToString(), string.Empty);

@@ -6,6 +6,10 @@ namespace Obtarel.MidaRo.Managers {
 
     public class SessionManager {
 
+        public static string AuthorizationToken { get; set; }
+
+        public static string AuthorizationTokenUrl { get; set; }
+
         /// <summary>
         /// Any exception, including network failure, counts as no session.
         /// </summary>
