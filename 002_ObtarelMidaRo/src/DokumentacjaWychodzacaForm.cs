@@ -139,7 +139,7 @@ namespace Obtarel.MidaRo
         {
             foreach (DataGridViewRow row in DokumentyWychodzaceGrd.Rows)
             {
-                if (row.Cells[1].Value.ToString().ToLower().EndsWith(FormatKcd))
+                if (row.Cells[0].Value.ToString().ToLower().EndsWith(FormatKcd))
                 {
                     row.DefaultCellStyle.BackColor = Color.Aquamarine;
                 }

@@ -309,11 +309,11 @@ namespace Obtarel.MidaRo
             if (response.status == 1)
             {
                 // The success message is owned by an invisible zero-size form. The continuation
-                // closes that form after 5 seconds on the UI thread, so the message does not wait
-                // for a click.
+                // closes the message and that form after 5 seconds on the UI thread, so the message
+                // does not wait for a click (Mono does not end an owned box with its owner).
                 var msgbox = new Form { Size = new Size(0, 0) };
                 Task.Delay(TimeSpan.FromSeconds(5))
-                    .ContinueWith((t) => msgbox.Close(),
+                    .ContinueWith((t) => { foreach (var owned in msgbox.OwnedForms) owned.Close(); msgbox.Close(); },
                         TaskScheduler.FromCurrentSynchronizationContext());
                 MessageBox.Show(msgbox, komunikat, "Logowanie", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

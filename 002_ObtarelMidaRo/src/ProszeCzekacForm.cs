@@ -11,6 +11,7 @@ namespace Obtarel.MidaRo
         }
 
         private static ProszeCzekacForm _proszeCzekacForm;
+        private static readonly AutoResetEvent _formaUtworzona = new AutoResetEvent(false);
 
         public static void ShowSplashScreen()
         {
@@ -18,11 +19,15 @@ namespace Obtarel.MidaRo
             var thread = new Thread(ShowForm) {IsBackground = true};
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
+            // Returns only once the form and its handle exist, so CloseForm can always invoke it.
+            _formaUtworzona.WaitOne();
         }
 
         private static void ShowForm()
         {
             _proszeCzekacForm = new ProszeCzekacForm();
+            _proszeCzekacForm.CreateHandle();
+            _formaUtworzona.Set();
             Application.Run(_proszeCzekacForm);
         }
 

@@ -75,12 +75,12 @@ namespace Obtarel.MidaRo.Init
                 }
                 LoginForm.Wyloguj();
                 var msgbox = new Form { Size = new Size(0, 0) };
-                // The zero-size form owns the message box, and closing it after five seconds also
-                // closes the box, so the logout notice dismisses itself. The continuation runs on
+                // The zero-size form owns the message box; after five seconds the box and the form
+                // are closed, so the logout notice dismisses itself. The continuation runs on
                 // the caller's synchronization context, so this must be called from the UI thread;
                 // otherwise FromCurrentSynchronizationContext throws and the error box is shown
                 // instead.
-                Task.Delay(TimeSpan.FromSeconds(5)).ContinueWith(t => msgbox.Close(), TaskScheduler.FromCurrentSynchronizationContext());
+                Task.Delay(TimeSpan.FromSeconds(5)).ContinueWith(t => { foreach (var owned in msgbox.OwnedForms) owned.Close(); msgbox.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
                 MessageBox.Show(msgbox,"Zostałeś wylogowany z serwera e-usług", "Wylogowywanie z serwera e-usług", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception ex)
