@@ -94,6 +94,7 @@ namespace Obtarel.MidaRo
                 return;
             }
 
+            InfoLb.Text = response.message;
             InfoLb.Visible = false;
             DialogResult = DialogResult.OK;
         }

@@ -54,9 +54,9 @@ namespace Obtarel.MidaRo
             var request = (HttpWebRequest)WebRequest.Create($"{UrlCbx.Text}/uzytkownicy/my_data");
             request.Method = "GET";
             // Uses the shared Cookies, so the session cookie set by the login request is sent
-            // here. The response body is not read.
+            // here. The response body is not read; closing it frees the connection.
             request.CookieContainer = Cookies;
-            request.GetResponse();
+            request.GetResponse().Close();
         }
         #endregion
 

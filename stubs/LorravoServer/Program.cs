@@ -143,6 +143,9 @@ namespace LorravoServer
         };
 
         private readonly Seed _dane;
+
+        /// <summary>What the server holds now.</summary>
+        public Seed Dane => _dane;
         private readonly string _folder;
         private readonly Dictionary<string, Sesja> _sesje = new Dictionary<string, Sesja>();
         private readonly List<(string Verb, Regex Path, Func<Request, object> Handler)> _trasy = new List<(string, Regex, Func<Request, object>)>();
@@ -548,20 +551,31 @@ namespace LorravoServer
 
     public static class Program
     {
-        public static void Main(string[] args)
+        /// <summary>Starts serving on url in a background thread; the listener stops the server.</summary>
+        public static HttpListener Start(string url, Server server)
         {
-            var url = args.SkipWhile(a => a != "--url").Skip(1).FirstOrDefault() ?? "http://127.0.0.1:5080/";
-            var folder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
-            var server = new Server(folder);
             var listener = new HttpListener();
             listener.Prefixes.Add(url.EndsWith("/") ? url : url + "/");
             listener.Start();
-            Console.WriteLine($"Serwer e-usług (zastępczy) słucha na {url}");
-            while (listener.IsListening)
+            new System.Threading.Thread(() =>
             {
-                var context = listener.GetContext();
-                lock (server) server.Obsluz(context);
-            }
+                while (listener.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = listener.GetContext(); }
+                    catch (Exception) { return; }
+                    lock (server) server.Obsluz(context);
+                }
+            }) { IsBackground = true }.Start();
+            return listener;
+        }
+
+        public static void Main(string[] args)
+        {
+            var url = args.SkipWhile(a => a != "--url").Skip(1).FirstOrDefault() ?? "http://127.0.0.1:5080/";
+            Start(url, new Server(Path.GetDirectoryName(typeof(Program).Assembly.Location)));
+            Console.WriteLine($"Serwer e-usług (zastępczy) słucha na {url}");
+            System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
         }
     }
 }
