@@ -99,17 +99,15 @@ namespace ServiceStack
 
         internal static WebServiceException From(HttpWebResponse response, WebException cause)
         {
-            string body;
-            using (response)
-            using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-                body = reader.ReadToEnd();
-
             var exception = new WebServiceException(cause.Message, cause)
             {
                 StatusCode = (int)response.StatusCode,
                 StatusDescription = response.StatusDescription,
-                ResponseBody = body,
             };
+            using (response)
+            using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                exception.ResponseBody = reader.ReadToEnd();
+            var body = exception.ResponseBody;
             try
             {
                 var status = JsonObject.Parse(body)?.Object("ResponseStatus");

@@ -147,11 +147,11 @@ namespace MidaRo.Tests
 
         /// <summary>A message box whose text contains the given words, answered with the result.</summary>
         public static (Func<Form, bool>, Action<Form>) Box(string contains, DialogResult answer = DialogResult.OK) =>
-            (f => IsMessageBox(f) && MessageText(f).Contains(contains), f => { f.DialogResult = answer; f.Close(); });
+            (f => IsMessageBox(f) && MessageText(f).Contains(contains), f => f.DialogResult = answer);
 
         /// <summary>A message box whose text contains the given words; its text is handed to check.</summary>
         public static (Func<Form, bool>, Action<Form>) Box(string contains, Action<string> check) =>
-            (f => IsMessageBox(f) && MessageText(f).Contains(contains), f => { check(MessageText(f)); f.DialogResult = DialogResult.OK; f.Close(); });
+            (f => IsMessageBox(f) && MessageText(f).Contains(contains), f => { check(MessageText(f)); f.DialogResult = DialogResult.OK; });
 
         /// <summary>A modal form of type T, driven by act.</summary>
         public static (Func<Form, bool>, Action<Form>) Dialog<T>(Action<T> act) where T : Form =>
