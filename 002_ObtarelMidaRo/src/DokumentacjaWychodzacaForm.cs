@@ -83,7 +83,7 @@ namespace Obtarel.MidaRo
                 // nothing.
                 if (!DokumentyWychodzaceGrd.SelectedRows.OneRowIsSelected()) return;
                 var currentRow = DokumentyWychodzaceGrd.GetSelectedRowIndex();
-                if (DokumentyWychodzaceGrd.Rows[currentRow].DefaultCellStyle.BackColor == Color.Silver)
+                if (DokumentyWychodzaceGrd.DefaultCellStyle.BackColor == Color.Silver)
                 {
                     MessageBox.Show("Aby pobrać pliki, musisz najpierw dokonać uzgodnienia w okienku Opłaty/Protokoły uzgodnień w Portalu Geodety.", "Dokumenty wychodzące", MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
                     return;

@@ -437,7 +437,7 @@ namespace LorravoServer
                         case "DataZakonczenia":
                             if (!bool.TryParse(wartosc, out var zakonczone))
                                 throw new FilteringFieldValueNotSupportedException(regula.Field, wartosc);
-                            if (!zakonczone) prace = prace.Where(p => p.Szczegoly.PracaZakonczona == null);
+                            if (!zakonczone) prace = prace.Where(p => !(p.Szczegoly.PracaZakonczona > 0));
                             continue;
                         default: throw new FilteringFieldNotSupportedException(regula.Field);
                     }

@@ -77,7 +77,7 @@ namespace MidaRo.Tests
             }));
             if (!done.Wait(TimeSpan.FromSeconds(60)))
             {
-                var open = (string)Host.Invoke(new Func<string>(() => string.Join(" | ", OpenForms().Select(f => $"{f.GetType().Name} {f.Text}: {MessageText(f)}"))));
+                var open = (string)Host.Invoke(new Func<string>(() => string.Join(" | ", OpenForms().Select(f => $"{f.GetType().Name} {f.Text} m={f.Modal} h={Handled.Contains(f)}: {MessageText(f)}"))));
                 Host.BeginInvoke(new Action(CloseAll));
                 throw new TimeoutException("Okno nie zostało zamknięte w czasie: " + open + " " + string.Join(", ", Unexpected));
             }
@@ -109,11 +109,20 @@ namespace MidaRo.Tests
             Application.OpenForms.Cast<Form>().Where(f => f != Host && f.Visible && !(f is ProszeCzekacForm) && f.Size.Width > 0);
 
         private static readonly HashSet<Form> Handled = new HashSet<Form>();
+        private static readonly Dictionary<Form, DateTime> FirstSeen = new Dictionary<Form, DateTime>();
 
         private static void Answer()
         {
-            var form = OpenForms().LastOrDefault(f => (f.Modal || IsMessageBox(f)) && !Handled.Contains(f));
+            // A dialog may be shown again later (the filter window is kept): forgets hidden ones.
+            var open = OpenForms().ToList();
+            Handled.RemoveWhere(f => !open.Contains(f));
+            foreach (var gone in FirstSeen.Keys.Where(f => !open.Contains(f)).ToList()) FirstSeen.Remove(gone);
+            var form = open.LastOrDefault(f => (f.Modal || IsMessageBox(f)) && !Handled.Contains(f));
             if (form == null) return;
+            // Mono pumps messages while it maps a new window, before ShowDialog resets
+            // DialogResult and enters its loop: a form is answered only once it has stayed open.
+            if (!FirstSeen.ContainsKey(form)) FirstSeen[form] = DateTime.Now;
+            if (DateTime.Now - FirstSeen[form] < TimeSpan.FromMilliseconds(200)) return;
             (Func<Form, bool> Match, Action<Form> Act) handler;
             lock (Handlers)
             {
@@ -153,18 +162,30 @@ namespace MidaRo.Tests
         public static (Func<Form, bool>, Action<Form>) Box(string contains, Action<string> check) =>
             (f => IsMessageBox(f) && MessageText(f).Contains(contains), f => { check(MessageText(f)); f.DialogResult = DialogResult.OK; });
 
+        /// <summary>Mono's open or save file dialog: the path is typed in and the dialog confirmed.</summary>
+        public static (Func<Form, bool>, Action<Form>) FileDialog(string path) =>
+            (f => f.GetType().Name == "DialogForm", f =>
+            {
+                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                dialog.Get<ComboBox>("fileNameComboBox").Text = path;
+                dialog.Get<Button>("openSaveButton").PerformClick();
+            });
+
         /// <summary>A modal form of type T, driven by act.</summary>
         public static (Func<Form, bool>, Action<Form>) Dialog<T>(Action<T> act) where T : Form =>
             (f => f is T, f => act((T)f));
 
-        public static TControl Get<TControl>(this Control form, string name) where TControl : class =>
-            form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)?.GetValue(form) as TControl
-            ?? form.Controls.Find(name, true).FirstOrDefault() as TControl
-            ?? throw new InvalidOperationException($"Brak kontrolki {name} w {form.GetType().Name}");
+        public static TControl Get<TControl>(this object form, string name) where TControl : class
+        {
+            for (var type = form.GetType(); type != null; type = type.BaseType)
+                if (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)?.GetValue(form) is TControl value)
+                    return value;
+            throw new InvalidOperationException($"Brak pola {name} w {form.GetType().Name}");
+        }
 
-        public static void Click(this Control form, string button) => form.Get<Button>(button).PerformClick();
+        public static void Press(this object form, string button) => form.Get<Button>(button).PerformClick();
 
-        public static void ClickTool(this Control form, string button) => form.Get<ToolStripButton>(button).PerformClick();
+        public static void PressTool(this object form, string button) => form.Get<ToolStripButton>(button).PerformClick();
 
         public static object Call(this object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
