@@ -94,6 +94,8 @@ namespace Obtarel.MidaRo
                         _filtrowaniePracForm.ObrebCbx.SelectedIndex = -1;
                     }
                     // Cancel leaves the button unchecked and the list unchanged.
+                    // The kept dialog's last result is cleared: Mono's ShowDialog does not, and would return it at once.
+                    _filtrowaniePracForm.DialogResult = DialogResult.None;
                     if (_filtrowaniePracForm.ShowDialog(this) == DialogResult.Cancel) return;
                     OknoFiltrowaniaBtn.Checked = true;
                     WyswietlPraceGeodezyjne(_filtrowaniePracForm.SearchDto);

@@ -533,6 +533,8 @@ namespace LorravoServer
         {
             using (response)
             {
+                // One request a connection: Mono's client fails on a kept-alive one the listener dropped.
+                response.KeepAlive = false;
                 if (wynik is FileStreamResult plik)
                 {
                     foreach (var option in plik.Options) response.AddHeader(option.Key, option.Value);

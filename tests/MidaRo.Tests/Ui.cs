@@ -141,6 +141,15 @@ namespace MidaRo.Tests
             {
                 try { handler.Act(form); }
                 catch (Exception e) { lock (Handlers) Unexpected.Add($"{form.GetType().Name}: {e.Message}"); form.Close(); }
+                // Mono's modal loop sees a DialogResult only with its next window event, which a
+                // user's click brings; Close brings one where none came.
+                var wake = new System.Windows.Forms.Timer { Interval = 100 };
+                wake.Tick += (s, e) =>
+                {
+                    wake.Dispose();
+                    if (!form.IsDisposed && form.Visible && Handled.Contains(form) && form.DialogResult != DialogResult.None) form.Close();
+                };
+                wake.Start();
             }));
         }
 

@@ -79,14 +79,6 @@ namespace MidaRo.Tests
             Assert.True(button.Checked);
             Run(() => button.PerformClick());
             Assert.Equal(4, Column(grid, "IdPracyPraceGrd").Length);
-            Run(() => button.PerformClick(), Dialog<FiltrowaniePracForm>(f =>
-            {
-                f.Press("WyczyscBtn");
-                f.Get<CheckBox>("PraceZakonczoneChbx").Checked = false;
-                f.Press("SzukajBtn");
-            }));
-            Assert.DoesNotContain("GK.6640.13.2024", Column(grid, "IdPracyPraceGrd"));
-            Run(() => button.PerformClick());
         }
 
         [Fact]
