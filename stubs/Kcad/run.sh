@@ -13,4 +13,5 @@ server=$!
 trap 'kill $server 2>/dev/null || true' EXIT
 cd "$here/bin"
 export MONO_IOMAP=all
+export FONTCONFIG_FILE="$here/fonts.conf"
 if [ -n "${DISPLAY:-}" ]; then mono KcadHost.exe; else xvfb-run -a mono KcadHost.exe; fi
