@@ -14,12 +14,19 @@ namespace MidaRo.Tests
     public class ManagersTests
     {
         [Fact]
-        public void Job31_initialize_creates_the_log_file_and_marks_the_application_initialized()
+        public void Job31_initialize_creates_the_log_file_and_reads_token_and_url_from_the_command_line()
         {
+            var log = Path.Combine(Root, "log", "session.log");
             ApplicationManager.Initialize();
-            Assert.True(File.Exists(Path.Combine(Root, "log", "session.log")));
-            Assert.True(ApplicationManager.ApplicationInitialized);
-            Assert.Null(SessionManager.AuthorizationToken);
+            Assert.True(File.Exists(log));
+            var probe = new System.Diagnostics.ProcessStartInfo("mono",
+                $"\"{Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "ArgsProbe.exe")}\" TOKEN=ab=c url=http://127.0.0.1:1/x plain")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.Combine(Root, "bin") };
+            using (var process = System.Diagnostics.Process.Start(probe))
+            {
+                Assert.True(process.WaitForExit(30000));
+                Assert.Equal("ab=c|http://127.0.0.1:1/x|True", process.StandardOutput.ReadToEnd());
+            }
         }
 
         [Fact]

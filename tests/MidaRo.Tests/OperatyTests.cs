@@ -104,13 +104,16 @@ namespace MidaRo.Tests
                     f.Get<ComboBox>("PostacMaterialuCbBox").SelectedIndex = 1;
                     f.Get<ToolStripButton>("DodajDokBtn").PerformClick();
                     Assert.Equal("Protokół graniczny", Stored().Rodzaj);
+                    var kinds = f.Get<DataGridView>("RodzajeDokumentowGrd");
+                    foreach (var kind in new[] { "Protokół graniczny", "- Wszystkie -" })
+                    {
+                        var row = kinds.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["RodzajRodzajeDokumentowGrd"].Value, kind));
+                        kinds.CurrentCell = row.Cells["RodzajRodzajeDokumentowGrd"];
+                        f.Call("RodzajeDokumentowGrd_CellClick", kinds, new DataGridViewCellEventArgs(0, row.Index));
+                        filter += f.Get<System.Data.DataTable>("_zbiorDokumentowOperatu").DefaultView.RowFilter + "|" + f.Get<DataGridView>("DokumentyGrd").RowCount + "|";
+                    }
                     f.Get<DataGridView>("DokumentyGrd").Rows[0].Selected = true;
                     f.Get<ToolStripButton>("KasujDokBtn").PerformClick();
-                    var kinds = f.Get<DataGridView>("RodzajeDokumentowGrd");
-                    var row = kinds.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["RodzajRodzajeDokumentowGrd"].Value, "- Wszystkie -"));
-                    row.Selected = true;
-                    f.Call("RodzajeDokumentowGrd_CellClick", kinds, new DataGridViewCellEventArgs(0, row.Index));
-                    filter = f.Get<System.Data.DataTable>("_zbiorDokumentowOperatu").DefaultView.RowFilter;
                     f.Get<ToolStripButton>("WzorceNazewBtn").PerformClick();
                     var window = f.Get<SzczegolyForm>("_wzorceNazewnictwaForm");
                     patterns = window.Visible;
@@ -131,7 +134,7 @@ namespace MidaRo.Tests
                 FileDialog(file),
                 Box("protokol.pdf - uzupełnij pole rodzaj dokumentu"),
                 Box("Czy na pewno chcesz skasować dokument?", DialogResult.Yes));
-            Assert.Equal("", filter);
+            Assert.Equal("Rodzaj = 'Protokół graniczny'|1||1|", filter);
             Assert.True(patterns);
             Assert.Null(Stored());
             Assert.Equal("P-1001 poprawiona", pending.SygnaturaTymczasowa);
