@@ -82,7 +82,6 @@ namespace Obtarel.MidaRo
                 // The action runs only when exactly one row is selected. Any other selection does
                 // nothing.
                 if (!DokumentyWychodzaceGrd.SelectedRows.OneRowIsSelected()) return;
-                var currentRow = DokumentyWychodzaceGrd.GetSelectedRowIndex();
                 if (DokumentyWychodzaceGrd.DefaultCellStyle.BackColor == Color.Silver)
                 {
                     MessageBox.Show("Aby pobrać pliki, musisz najpierw dokonać uzgodnienia w okienku Opłaty/Protokoły uzgodnień w Portalu Geodety.", "Dokumenty wychodzące", MessageBoxButtons.OK,MessageBoxIcon.Asterisk);

@@ -19,15 +19,6 @@ namespace MidaRo.Tests
                 Run(() => MidaRoIni.Wyloguj(), Box("Zostałeś wylogowany"));
         }
 
-        private static (Func<Form, bool>, Action<Form>) LoginAs(string login, string password) =>
-            Dialog<LoginForm>(f =>
-            {
-                f.Get<ComboBox>("UrlCbx").Text = Url;
-                f.Get<TextBox>("LoginTxtBx").Text = login;
-                f.HasloPassBx.Text = password;
-                f.ZalogujBtn.PerformClick();
-            });
-
         [Fact]
         public void Job1_login_saves_the_settings_and_the_session_header_and_a_second_login_only_says_so()
         {
@@ -84,13 +75,7 @@ namespace MidaRo.Tests
         {
             LogOut();
             var messages = new System.Collections.Generic.List<string>();
-            Assert.True(Run(() => MidaRoIni.Zaloguj(Host.Handle), Dialog<LoginForm>(f =>
-            {
-                f.Get<ComboBox>("UrlCbx").Text = Url;
-                f.Get<TextBox>("LoginTxtBx").Text = "wygasly";
-                f.HasloPassBx.Text = "Stare123!";
-                f.ZalogujBtn.PerformClick();
-            }), Box("Hasło wygasło"), Dialog<ChangePasswordForm>(f =>
+            Assert.True(Run(() => MidaRoIni.Zaloguj(Host.Handle), LoginAs("wygasly", "Stare123!"), Box("Hasło wygasło"), Dialog<ChangePasswordForm>(f =>
             {
                 void Try(string old, string password, string repeat)
                 {

@@ -205,14 +205,18 @@ namespace MidaRo.Tests
         {
             if (Run(() => MidaRoIni.SprawdzStatusSesji())) return;
             Assert.True(Run(() => MidaRoIni.Zaloguj(Host.Handle),
-                Dialog<LoginForm>(f =>
-                {
-                    f.Get<ComboBox>("UrlCbx").Text = Url;
-                    f.Get<TextBox>("LoginTxtBx").Text = "geodeta";
-                    f.HasloPassBx.Text = "Geodeta123!";
-                    f.ZalogujBtn.PerformClick();
-                }),
+                LoginAs("geodeta", "Geodeta123!"),
                 Box("Zalogowano")));
         }
+
+        /// <summary>The login form, filled in with the test server's address and clicked.</summary>
+        public static (Func<Form, bool>, Action<Form>) LoginAs(string login, string password) =>
+            Dialog<LoginForm>(f =>
+            {
+                f.Get<ComboBox>("UrlCbx").Text = Url;
+                f.Get<TextBox>("LoginTxtBx").Text = login;
+                f.HasloPassBx.Text = password;
+                f.ZalogujBtn.PerformClick();
+            });
     }
 }
