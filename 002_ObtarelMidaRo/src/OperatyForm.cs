@@ -377,7 +377,7 @@ namespace Obtarel.MidaRo
                         return;
                     }
 
-                    var dokumentacjaOperatu = LorravoManager.PobierzDokumentyOperatuOczekujacego(GetIdOperatuOczekujacego());
+                    var dokumentacjaOperatu = LorravoManager.PobierzDokumentyOperatuOczekujacego(OperatyGrd.GetCellIntValue(OperatWwwIdOperatyGrd.Name));
                     if(!SprawdzCzyOperatPosiadaZalecaneDokumenty(dokumentacjaOperatu))
                         return;
 

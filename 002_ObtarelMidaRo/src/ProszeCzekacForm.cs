@@ -19,15 +19,15 @@ namespace Obtarel.MidaRo
             var thread = new Thread(ShowForm) {IsBackground = true};
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            // Returns only once the form and its handle exist, so CloseForm can always invoke it.
+            // Returns only once the form is shown, so the close that CloseForm invokes always ends
+            // the splash's message loop and its thread.
             _formaUtworzona.WaitOne();
         }
 
         private static void ShowForm()
         {
             _proszeCzekacForm = new ProszeCzekacForm();
-            _proszeCzekacForm.CreateHandle();
-            _formaUtworzona.Set();
+            _proszeCzekacForm.Shown += (sender, e) => _formaUtworzona.Set();
             Application.Run(_proszeCzekacForm);
         }
 
@@ -35,13 +35,15 @@ namespace Obtarel.MidaRo
         private delegate void CloseDelegate();
         public static void CloseForm()
         {
-            // Close has to run on the splash thread that owns the window, and Invoke needs that
+            // Closing has to run on the splash thread that owns the window, and Invoke needs that
             // window's handle created.
             _proszeCzekacForm.Invoke(new CloseDelegate(CloseFormInternal));
         }
         private static void CloseFormInternal()
         { 
-            _proszeCzekacForm.Close();
+            // Disposed rather than closed: Mono ignores Close while another form's dialog (the
+            // login form) is the active window, which leaves the splash and its loop running.
+            _proszeCzekacForm.Dispose();
         }
     }
 }

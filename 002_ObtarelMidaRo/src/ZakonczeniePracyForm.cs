@@ -18,7 +18,7 @@ namespace Obtarel.MidaRo
 
         private void ZakonczeniePracyForm_Load(object sender, EventArgs e)
         {
-            // Selecting index 0 ("w całości") fires TextChanged, which makes the description
+            // Selecting index 0 ("w całości") fires SelectedIndexChanged, which makes the description
             // read-only and empty before the form is shown.
             ZakonczeniePracyCb.SelectedIndex = 0;
         }

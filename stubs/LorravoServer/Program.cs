@@ -337,7 +337,7 @@ namespace LorravoServer
                 _dane.Dokumenty.RemoveAll(d => d.Owner == "operat" && d.OwnerId == operat.Id);
                 return $"Usunięto operat {operat.Id}";
             });
-            Trasa("GET", "/api/geodeta/prace/przyjete/operat/oczekujace/(?<id>-?\\d+)/dokumentacja", r =>
+            Trasa("GET", "/api/geodeta/prace/przyjete/operat/oczekujace/(?<id>\\d+)/dokumentacja", r =>
             {
                 var dokumenty = _dane.Dokumenty.Where(d => d.Owner == "operat" && d.OwnerId == int.Parse(r["id"]))
                     .Select(d => new DokumentOperatuDto { DokId = d.Id, Nazwa = d.Nazwa, Rozmiar = Rozmiar(d.Tresc), Rodzaj = d.Rodzaj, Opis = d.Opis }).ToList();

@@ -22,8 +22,13 @@ namespace MidaRo.Tests
         [Fact]
         public void Job1_login_saves_the_settings_and_the_session_header_and_a_second_login_only_says_so()
         {
-            LogOut();
-            Assert.True(Run(() => MidaRoIni.Zaloguj(Host.Handle), LoginAs("geodeta", "Geodeta123!"), Box("Zalogowano jako Jan Kowalski")));
+            // Rounds, as a user logs out and in: each login's splash must be gone with it.
+            for (var round = 0; round < 3; round++)
+            {
+                LogOut();
+                Assert.True(Run(() => MidaRoIni.Zaloguj(Host.Handle), LoginAs("geodeta", "Geodeta123!"), Box("Zalogowano jako Jan Kowalski")));
+            }
+            Assert.False(System.Threading.SpinWait.SpinUntil(() => Run(() => Application.OpenForms.OfType<ProszeCzekacForm>().Any()), 2000), "Proszę czekać... zostało otwarte");
             Assert.Equal("geodeta", Settings.Default.Login);
             Assert.Contains(Url, Settings.Default.PreviousUrls.Cast<string>());
             Assert.StartsWith("ss-id=", Obtarel.MidaRo.Init.Properties.Settings.Default.Sesja);

@@ -155,8 +155,15 @@ namespace MidaRo.Tests
                 Dialog<ZakonczeniePracyForm>(f =>
                 {
                     f.Press("WyslijBtn");
-                    f.Get<ComboBox>("ZakonczeniePracyCb").SelectedIndex = 1;
-                    f.Get<TextBox>("OpisCzesciTxtBox").Text = "działka 12/4";
+                    var part = f.Get<ComboBox>("ZakonczeniePracyCb");
+                    var description = f.Get<TextBox>("OpisCzesciTxtBox");
+                    part.SelectedIndex = 1;
+                    Assert.False(description.ReadOnly, "w części: opis do wpisania");
+                    description.Text = "działka 1";
+                    part.SelectedIndex = 0;
+                    Assert.True(description.ReadOnly && description.Text == "", "w całości: opis tylko do odczytu i pusty");
+                    part.SelectedIndex = 1;
+                    description.Text = "działka 12/4";
                     f.Get<CheckBox>("EgibChBox").Checked = true;
                     f.Get<CheckBox>("GesutChBox").Checked = true;
                     f.Press("WyslijBtn");
@@ -205,8 +212,12 @@ namespace MidaRo.Tests
             Assert.Equal("zwrócony do uzupełnienia", accepted.Status);
 
             Select(Accepted(operaty), "NrOperOperatyGrd", accepted.NrOperatuNaPolce);
+            string missing = null;
             Run(() => operaty.Get<ToolStripButton>("WyslijOperatPoPoprawieBtn").PerformClick(),
-                Box("Brakujące rodzaje dokumentów dla pracy prawnej", DialogResult.Yes), Box("Operat został wysłany."));
+                Box("Brakujące rodzaje dokumentów dla pracy prawnej", text => missing = text), Box("Operat został wysłany."));
+            // 501 holds only "Sprawozdanie techniczne"; the pending operat selected in the other grid holds other kinds.
+            Assert.Equal(new[] { " - Mapa do celów prawnych", " - Plik KCD", " - Protokół graniczny", " - Szkic polowy" },
+                missing.Split('\n').Select(l => l.TrimEnd('\r', ' ')).Where(l => l.StartsWith(" - ")));
             Assert.Equal("złożony po poprawie", accepted.Status);
             Select(Accepted(operaty), "NrOperOperatyGrd", accepted.NrOperatuNaPolce);
             Run(() => operaty.Get<ToolStripButton>("EdytujOperatBtn").PerformClick(), Box("posiada status inny niż wymagający poprawy"));
