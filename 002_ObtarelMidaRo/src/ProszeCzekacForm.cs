@@ -11,7 +11,7 @@ namespace Obtarel.MidaRo
         }
 
         private static ProszeCzekacForm _proszeCzekacForm;
-        private static readonly AutoResetEvent _formaUtworzona = new AutoResetEvent(false);
+        private static readonly AutoResetEvent _formaPokazana = new AutoResetEvent(false);
 
         public static void ShowSplashScreen()
         {
@@ -21,13 +21,13 @@ namespace Obtarel.MidaRo
             thread.Start();
             // Returns only once the form is shown, so the close that CloseForm invokes always ends
             // the splash's message loop and its thread.
-            _formaUtworzona.WaitOne();
+            _formaPokazana.WaitOne();
         }
 
         private static void ShowForm()
         {
             _proszeCzekacForm = new ProszeCzekacForm();
-            _proszeCzekacForm.Shown += (sender, e) => _formaUtworzona.Set();
+            _proszeCzekacForm.Shown += (sender, e) => _formaPokazana.Set();
             Application.Run(_proszeCzekacForm);
         }
 
