@@ -92,8 +92,8 @@ namespace Obtarel.MidaRo
             var nazwaPliku = Path.GetFileName(sciezkaDoPliku);
             var rozszerzeniePliku = Path.GetExtension(nazwaPliku);
 
-            var czyKcdPlik = String.Equals(rozszerzeniePliku, FormatKcd);
-            // The extension test is ordinal and case-sensitive, so only a lowercase ".kcd" gets
+            var czyKcdPlik = String.Equals(rozszerzeniePliku, FormatKcd, StringComparison.OrdinalIgnoreCase);
+            // The extension test ignores case, as the dialog's filter does, so "PLAN.KCD" also gets
             // the certificate check and the certificate upload. A non-empty result from the check
             // stops the upload before anything is sent.
             if (czyKcdPlik && !KcdCertManager.CheckKcdCert(sciezkaDoPliku).IsEmpty()) return false;
@@ -107,9 +107,9 @@ namespace Obtarel.MidaRo
                 // "C:\prace\plan.kcd" gives "C:\prace\plan.kcd.cert". The recursion stops there
                 // because ".cert" is not ".kcd".
                 var sciezkaCert = String.Format("{0}{1}", sciezkaDoPliku, FormatCert);
-                // The certificate goes out before the drawing, always under _id and 10022. Its
-                // result is not checked, so the return value covers only the drawing.
-                WyslijPlik(sciezkaCert, wlasciciel, _id, 10022);
+                // The certificate goes out before the drawing, always under _id and 10022. A
+                // refused certificate stops the drawing from being sent.
+                if (!WyslijPlik(sciezkaCert, wlasciciel, _id, 10022)) return false;
             }
 
             var wynik = LorravoManager.WyslijDokumentacjeCyfrowaISprawdzStatusOdpowiedzi(cyrowaDokumentacja);

@@ -63,8 +63,8 @@ namespace Obtarel.MidaRo
                     new BindingList<DokumentWychodzacyDto>(dokumenty.Response);
                 var bindingSource = new BindingSource(dokumentList, null);
                 DokumentyWychodzaceGrd.DefaultCellStyle.BackColor = dokumenty.Data.ProtokolUzgodnieniaBlokuj
-                    ? Color.White
-                    : Color.Silver;
+                    ? Color.Silver
+                    : Color.White;
 
                 DokumentyWychodzaceGrd.DataSource = bindingSource;
                 DokWychStatusStLb.SetText(string.Empty);

@@ -95,9 +95,12 @@ namespace Obtarel.MidaRo
         private void WzorceNazewBtn_Click(object sender, EventArgs e)
         {
             // Reuses the naming-patterns window only while it is visible; a closed or hidden one
-            // is replaced by a new instance.
+            // is disposed and replaced by a new instance.
             if (_wzorceNazewnictwaForm == null || !_wzorceNazewnictwaForm.Visible)
+            {
+                _wzorceNazewnictwaForm?.Dispose();
                 _wzorceNazewnictwaForm = new SzczegolyForm();
+            }
 
             // A second click hides the window that the first click showed.
             if (_wzorceNazewnictwaForm.Visible)
@@ -239,8 +242,9 @@ namespace Obtarel.MidaRo
         private void RodzajeDokumentowGrd_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             var rodzajDokumentu = RodzajeDokumentowGrd.GetCellValue(RodzajRodzajeDokumentowGrd.Name);
-            // An empty RowFilter shows every document of the package.
-            _zbiorDokumentowOperatu.DefaultView.RowFilter = rodzajDokumentu == WszystkieRodzajeDokumentow ? String.Empty : string.Format("Rodzaj = '{0}'", rodzajDokumentu);
+            // An empty RowFilter shows every document of the package. An apostrophe in the kind's
+            // name is doubled, as the filter's quoted literal needs.
+            _zbiorDokumentowOperatu.DefaultView.RowFilter = rodzajDokumentu == WszystkieRodzajeDokumentow ? String.Empty : string.Format("Rodzaj = '{0}'", rodzajDokumentu.Replace("'", "''"));
         }
 
         private void KasujDokBtn_Click(object sender, EventArgs e)

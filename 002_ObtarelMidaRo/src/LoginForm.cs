@@ -54,9 +54,17 @@ namespace Obtarel.MidaRo
             var request = (HttpWebRequest)WebRequest.Create($"{UrlCbx.Text}/uzytkownicy/my_data");
             request.Method = "GET";
             // Uses the shared Cookies, so the session cookie set by the login request is sent
-            // here. The response body is not read; closing it frees the connection.
+            // here. The response body is not read; closing it frees the connection. A failed
+            // request is shown, as Zaloguj shows its own, and the login goes on.
             request.CookieContainer = Cookies;
-            request.GetResponse().Close();
+            try
+            {
+                request.GetResponse().Close();
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show(this, ex.Message, "Logowanie", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
         #endregion
 
@@ -363,7 +371,8 @@ namespace Obtarel.MidaRo
                         // The new password is copied into the box so that the second Zaloguj call
                         // posts it instead of the old one.
                         HasloPassBx.Text = form.NewPasswordPassBx.Text;
-                        Zaloguj();
+                        // A repeated login that fails leaves the dialog without OK.
+                        if (Zaloguj()?.status != 1) break;
                         UzyskajDaneUzytkownika();
                         LogCreator.AddInformationToLogFile(DateTime.Now, $"zmiana hasła zakończona pomyślnie");
                         DialogResult = DialogResult.OK;

@@ -55,7 +55,16 @@ namespace Obtarel.MidaRo
             var req = (HttpWebRequest) WebRequest.Create(string.Format("{0}/uzytkownicy/my_data", UrlCbx.Text));
             req.Method = "GET";
             req.CookieContainer = CookieContainer;
-            req.GetResponse();
+            // Closed so the connection is freed; a failed request is shown, as Zaloguj shows its
+            // own, and the login goes on.
+            try
+            {
+                req.GetResponse().Close();
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show(this, ex.Message, "Logowanie do serwera e-usług", MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         private ResponseDto Zaloguj()
@@ -106,7 +115,7 @@ namespace Obtarel.MidaRo
             var req = (HttpWebRequest) WebRequest.Create(string.Format("{0}/login/logOff", UrlCbx.Text));
             req.Method = "GET";
             req.CookieContainer = CookieContainer;
-            req.GetResponse();
+            req.GetResponse().Close();
         }
 
         private ResponseDto WyslijEmail()
@@ -207,15 +216,19 @@ namespace Obtarel.MidaRo
                         CookieContainer = CookieContainer,
                         LorravoUrl = UrlCbx.Text
                     };
-                    // The window is hidden, not closed, while the password-change dialog runs.
+                    // The window is hidden, not closed, while the password-change dialog runs. It
+                    // closes after a change, as after a login, and is shown again after a cancel.
                     Visibility = Visibility.Hidden;
                     if (zmianaHasla.ShowDialog().GetValueOrDefault())
                     {
                         UzyskajDaneUzytkownika();
                         ZapiszUstawieniaFormatki();
+                        Close();
                         MessageBox.Show(this, "Zalogowałeś się do serwera e-usług", "Logowanie",
                             MessageBoxButton.OK, MessageBoxImage.Information);
                     }
+                    else
+                        Visibility = Visibility.Visible;
                     break;
                 case 404:
                     PokazInformacjeResetHasla(false);

@@ -270,10 +270,13 @@ namespace Obtarel.MidaRo
             {
                 if (!OperatyGrd.SelectedRows.OneRowIsSelected()) return;
 
-                // A hidden or closed window is replaced by a new one. A new one is never visible
-                // yet, so the click shows it, while a click on a visible one hides it.
+                // A hidden or closed window is disposed and replaced by a new one. A new one is
+                // never visible yet, so the click shows it, while a click on a visible one hides it.
                 if (_szczegolyOperatuForm == null || !_szczegolyOperatuForm.Visible)
+                {
+                    _szczegolyOperatuForm?.Dispose();
                     _szczegolyOperatuForm = new SzczegolyForm();
+                }
 
                 if (_szczegolyOperatuForm.Visible)
                     _szczegolyOperatuForm.Visible = false;
@@ -414,6 +417,7 @@ namespace Obtarel.MidaRo
                 // flag is read again each time it opens.
                 if (_dokumentacjaOperatu == null || !_dokumentacjaOperatu.Visible)
                 {
+                    _dokumentacjaOperatu?.Dispose();
                     _dokumentacjaOperatu = new DokumentacjaForm("Dokumentacja cyfrowa operatu", "operat",
                         _praceGeoForm.SprawdzCzyZamieszczanieMaterialowJestDostepne());
                 }
@@ -421,10 +425,11 @@ namespace Obtarel.MidaRo
                 if (_dokumentacjaOperatu.Visible)
                     _dokumentacjaOperatu.Visible = false;
                 else
+                {
                     _dokumentacjaOperatu.Odswiez(LorravoManager.PobierzDokumentacjeCyfrowaOperatu, GetIdOperatu(),
                         _praceGeoForm.GetKergId());
-
-                _dokumentacjaOperatu.Show();
+                    _dokumentacjaOperatu.Show();
+                }
             }
             catch (Exception exc)
             {
@@ -440,6 +445,7 @@ namespace Obtarel.MidaRo
                 // the selected filed record.
                 if (_dokumentacjaDokumentySkladoweOperatu == null || !_dokumentacjaDokumentySkladoweOperatu.Visible)
                 {
+                    _dokumentacjaDokumentySkladoweOperatu?.Dispose();
                     _dokumentacjaDokumentySkladoweOperatu = new DokumentacjaForm("Dokumentacja cyfrowa dokumentów składowych operatu",
                         "szkice", _praceGeoForm.SprawdzCzyZamieszczanieMaterialowJestDostepne());
                 }
@@ -447,10 +453,11 @@ namespace Obtarel.MidaRo
                 if (_dokumentacjaDokumentySkladoweOperatu.Visible)
                     _dokumentacjaDokumentySkladoweOperatu.Visible = false;
                 else
+                {
                     _dokumentacjaDokumentySkladoweOperatu.Odswiez(LorravoManager.PobierzDokumentacjeCyfrowaDokumentowSkladowychOperatu,
                         GetIdOperatu(), _praceGeoForm.GetKergId());
-
-                _dokumentacjaDokumentySkladoweOperatu.Show();
+                    _dokumentacjaDokumentySkladoweOperatu.Show();
+                }
             }
             catch (Exception exc)
             {

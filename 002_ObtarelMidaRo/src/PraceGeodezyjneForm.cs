@@ -145,6 +145,8 @@ namespace Obtarel.MidaRo
             }
             catch (Exception ex)
             {
+                // The splash is closed before the error is shown, so it does not stay on screen.
+                ProszeCzekacForm.CloseForm();
                 ex.ShowErrorMessageAndSaveLog();
             }
 
@@ -162,9 +164,13 @@ namespace Obtarel.MidaRo
             try
             {
                 if (!PraceGrd.SelectedRows.OneRowIsSelected()) return;
-                // A hidden window is replaced by a new one, so the button toggles: it hides the
-                // window if shown, otherwise shows a fresh one.
-                if (_szczegolyPracyForm == null || !_szczegolyPracyForm.Visible) _szczegolyPracyForm = new SzczegolyForm();
+                // A hidden window is disposed and replaced by a new one, so the button toggles: it
+                // hides the window if shown, otherwise shows a fresh one.
+                if (_szczegolyPracyForm == null || !_szczegolyPracyForm.Visible)
+                {
+                    _szczegolyPracyForm?.Dispose();
+                    _szczegolyPracyForm = new SzczegolyForm();
+                }
 
                 if (_szczegolyPracyForm.Visible) _szczegolyPracyForm.Visible = false;
                 else _szczegolyPracyForm.Show();

@@ -15,6 +15,9 @@ namespace Obtarel.MidaRo
 
         public static void ShowSplashScreen()
         {
+            // A splash still shown (a login asked for during a refresh) serves the inner caller
+            // too; the first CloseForm ends it.
+            if (_proszeCzekacForm != null && !_proszeCzekacForm.IsDisposed) return;
             // utworzenie i uruchomienie nowego wątku
             var thread = new Thread(ShowForm) {IsBackground = true};
             thread.SetApartmentState(ApartmentState.STA);
@@ -36,7 +39,8 @@ namespace Obtarel.MidaRo
         public static void CloseForm()
         {
             // Closing has to run on the splash thread that owns the window, and Invoke needs that
-            // window's handle created.
+            // window's handle created. A splash that an inner caller already ended is left.
+            if (_proszeCzekacForm.IsDisposed) return;
             _proszeCzekacForm.Invoke(new CloseDelegate(CloseFormInternal));
         }
         private static void CloseFormInternal()

@@ -44,12 +44,13 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job17_a_drawing_without_its_certificate_is_refused()
+        public void Job17_a_drawing_without_its_certificate_is_refused_whatever_the_case_of_its_extension()
         {
             var form = OpenWorks();
             Select(form.Get<DataGridView>("PraceGrd"), "KergIdPraceGrd", 1003);
-            Run(() => form.Get<DokumentacjaForm>("_dokumentacjaPracy").Get<ToolStripButton>("DodajBtn").PerformClick(),
-                FileDialog(Drawing("bez.kcd", false)), Box("Brak certyfikatu dla pliku bez.kcd"));
+            foreach (var name in new[] { "bez.kcd", "BRAK.KCD" })
+                Run(() => form.Get<DokumentacjaForm>("_dokumentacjaPracy").Get<ToolStripButton>("DodajBtn").PerformClick(),
+                    FileDialog(Drawing(name, false)), Box("Brak certyfikatu dla pliku " + name));
             Assert.Empty(Stored(1003));
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Obtarel.MidaRo;
 using Obtarel.MidaRo.Dto;
+using Obtarel.MidaRo.Extensions;
 using Dokument = LorravoServer.Dokument;
 using Xunit;
 using static MidaRo.Tests.Ui;
@@ -253,6 +254,15 @@ namespace MidaRo.Tests
             Run(() => components.Get<ToolStripButton>("PodgladDokumentuBtn").PerformClick(), (f => IsMessageBox(f), f => f.DialogResult = DialogResult.OK));
             Assert.Equal(new byte[] { 4, 5 }, File.ReadAllBytes(Path.Combine(Root, "tmp", "szkic-502.pdf")));
             Run(() => components.Close());
+        }
+
+        [Fact]
+        public void A_list_with_nullable_dates_becomes_a_table_of_the_dates_with_dbnull_for_none()
+        {
+            var table = new[] { new SimplePracaPrzyjetaDto { DataPrzewidZakoncz = new DateTime(2025, 1, 15) }, new SimplePracaPrzyjetaDto() }
+                .ToList().ListToDataTable();
+            Assert.Equal(typeof(DateTime), table.Columns["DataPrzewidZakoncz"].DataType);
+            Assert.Equal(new object[] { new DateTime(2025, 1, 15), DBNull.Value }, table.Rows.Cast<System.Data.DataRow>().Select(r => r["DataPrzewidZakoncz"]));
         }
 
         [Fact]

@@ -82,6 +82,17 @@ namespace MidaRo.Tests
         }
 
         [Fact]
+        public void Job15_a_session_ended_under_the_list_asks_for_a_login_then_says_why_and_leaves_no_splash()
+        {
+            var form = OpenWorks();
+            var button = form.Get<ToolStripButton>("OknoFiltrowaniaBtn");
+            Run(() => button.PerformClick(), Dialog<FiltrowaniePracForm>(f => f.Press("SzukajBtn")));
+            Run(() => LoginForm.Wyloguj());
+            Run(() => button.PerformClick(), Box("Sesja wygasła"), LoginAs("geodeta", "Geodeta123!"), Box("Zalogowano"), Box("Sesja wygasła"));
+            Assert.False(System.Threading.SpinWait.SpinUntil(() => Run(() => Application.OpenForms.OfType<ProszeCzekacForm>().Any()), 2000), "Proszę czekać... zostało otwarte");
+        }
+
+        [Fact]
         public void Job16_details_window_shows_the_selected_work()
         {
             var form = OpenWorks();

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -8,7 +9,8 @@ namespace Obtarel.MidaRo.Extensions
     {
         /// <summary>
         /// Columns follow T's property descriptors in order; an empty list gives a table with
-        /// columns and no rows.
+        /// columns and no rows. A nullable property gets a column of its underlying type, as a
+        /// DataTable takes no Nullable columns, and its nulls become DBNull.
         /// </summary>
         public static DataTable ListToDataTable<T>(this IList<T> data)
         {
@@ -17,7 +19,7 @@ namespace Obtarel.MidaRo.Extensions
             for (int i = 0; i < prop.Count; i++)
             {
                 PropertyDescriptor pd = prop[i];
-                table.Columns.Add(pd.Name, pd.PropertyType);
+                table.Columns.Add(pd.Name, Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType);
             }
             // One buffer is refilled for every item, and Rows.Add copies it into a new row, so
             // earlier rows keep their values.

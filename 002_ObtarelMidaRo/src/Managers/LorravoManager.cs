@@ -39,11 +39,12 @@ namespace Obtarel.MidaRo.Managers
             if (!SessionManager.GetSessionStatus(LoginForm.AdresSerwera))
             {
                 // On an expired session only the stack trace is logged and the user is sent back
-                // to the login form. Null is returned instead of an exception.
+                // to the login form. The exception returned for the caller to throw says why the
+                // call was not done.
                 LogCreator.AddInformationToLogFile(DateTime.Now, $"{title} : {exception.StackTrace}", "");
                 MessageBox.Show(loginAgain, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 LoginForm.ShowForm();
-                return null;
+                return new Exception(loginAgain, exception);
             }
 
             // Title, server response body and stack trace go to the log as three separate entries.
