@@ -28,7 +28,7 @@ namespace MidaRo.Tests
                 LogOut();
                 Assert.True(Run(() => MidaRoIni.Zaloguj(Host.Handle), LoginAs("geodeta", "Geodeta123!"), Box("Zalogowano jako Jan Kowalski")));
             }
-            Assert.False(System.Threading.SpinWait.SpinUntil(() => Run(() => Application.OpenForms.OfType<ProszeCzekacForm>().Any()), 2000), "Proszę czekać... zostało otwarte");
+            AssertNoSplashLeft();
             Assert.Equal("geodeta", Settings.Default.Login);
             Assert.Contains(Url, Settings.Default.PreviousUrls.Cast<string>());
             Assert.StartsWith("ss-id=", Obtarel.MidaRo.Init.Properties.Settings.Default.Sesja);

@@ -200,6 +200,10 @@ namespace MidaRo.Tests
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
                 .Invoke(target, args);
 
+        /// <summary>No "Proszę czekać..." splash stays open (its disposal may take a moment).</summary>
+        public static void AssertNoSplashLeft() =>
+            Assert.False(SpinWait.SpinUntil(() => Run(() => Application.OpenForms.OfType<ProszeCzekacForm>().Any()), 2000), "Proszę czekać... zostało otwarte");
+
         /// <summary>Logs in as the seed's user through the login form, if there is no session.</summary>
         public static void LogIn()
         {

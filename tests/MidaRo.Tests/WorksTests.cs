@@ -89,7 +89,7 @@ namespace MidaRo.Tests
             Run(() => button.PerformClick(), Dialog<FiltrowaniePracForm>(f => f.Press("SzukajBtn")));
             Run(() => LoginForm.Wyloguj());
             Run(() => button.PerformClick(), Box("Sesja wygasła"), LoginAs("geodeta", "Geodeta123!"), Box("Zalogowano"), Box("Sesja wygasła"));
-            Assert.False(System.Threading.SpinWait.SpinUntil(() => Run(() => Application.OpenForms.OfType<ProszeCzekacForm>().Any()), 2000), "Proszę czekać... zostało otwarte");
+            AssertNoSplashLeft();
         }
 
         [Fact]
