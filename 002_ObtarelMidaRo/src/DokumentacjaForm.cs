@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.IO;
 using System.Windows.Forms;
+using Obtarel.MidaRo.Enum;
 using Obtarel.MidaRo.Extensions;
 using Obtarel.MidaRo.ForeignMethods;
 using Obtarel.MidaRo.Managers;
@@ -74,7 +75,7 @@ namespace Obtarel.MidaRo
                 var idKol = DokumentyCyfroweGrd.Columns["id"];
                 if (idKol != null)
                     idKol.Visible = false;
-                if (!WyslijPlik(PlikZDyskuDlg.FileName, _wlasciciel, _id, 10022))
+                if (!WyslijPlik(PlikZDyskuDlg.FileName, _wlasciciel, _id, (int)KdokWskTyp.PlikKcd))
                     return;
                 Odswiez(_pobieranieDokumentacjiCyfrowej, _id, _kergId);
                 MessageBox.Show("Plik został prawidłowo dołączony do pracy geodezyjnej.", "Wysyłanie dokumentacji cyfrowej", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -107,9 +108,9 @@ namespace Obtarel.MidaRo
                 // "C:\prace\plan.kcd" gives "C:\prace\plan.kcd.cert". The recursion stops there
                 // because ".cert" is not ".kcd".
                 var sciezkaCert = String.Format("{0}{1}", sciezkaDoPliku, FormatCert);
-                // The certificate goes out before the drawing, always under _id and 10022. A
+                // The certificate goes out before the drawing, always under _id as a KCD file. A
                 // refused certificate stops the drawing from being sent.
-                if (!WyslijPlik(sciezkaCert, wlasciciel, _id, 10022)) return false;
+                if (!WyslijPlik(sciezkaCert, wlasciciel, _id, (int)KdokWskTyp.PlikKcd)) return false;
             }
 
             var wynik = LorravoManager.WyslijDokumentacjeCyfrowaISprawdzStatusOdpowiedzi(cyrowaDokumentacja);
@@ -135,7 +136,7 @@ namespace Obtarel.MidaRo
                     return;
 
                 // Sends the drawing currently open in the editor from its path on disk.
-                if (!WyslijPlik(KcadMethods.GetFileName(), _wlasciciel, _id, 10022))
+                if (!WyslijPlik(KcadMethods.GetFileName(), _wlasciciel, _id, (int)KdokWskTyp.PlikKcd))
                     return;
                 Odswiez(_pobieranieDokumentacjiCyfrowej, _id, _kergId);
                 MessageBox.Show("Plik został prawidłowo dołączony do pracy geodezyjnej.", "Wysyłanie dokumentacji cyfrowej", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -115,7 +115,7 @@ namespace Obtarel.MidaRo
             UwagiWykonTxtBox.Text = operatDane.UwagiWykon;
             // Maps the stored code to a list position: -1 leaves nothing selected, 1 selects index
             // 0, and any other value selects index 1 (for example 2 → 1, 0 → 1).
-            PostacMaterialuCbBox.SelectedIndex = operatDane.PostacMaterialu == -1 ? -1 : operatDane.PostacMaterialu == 1 ? 0 : 1;
+            PostacMaterialuCbBox.SelectedIndex = operatDane.PostacMaterialu == (int)PostacMaterialuEnum.Nieokreslona ? -1 : operatDane.PostacMaterialu == (int)PostacMaterialuEnum.Elektroniczna ? 0 : 1;
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Obtarel.MidaRo.Dto;
+using Obtarel.MidaRo.Enum;
 using Obtarel.MidaRo.Extensions;
 using Obtarel.MidaRo.Managers;
 using ServiceStack;
@@ -338,7 +339,7 @@ namespace Obtarel.MidaRo
                         KergId = _praceGeoForm.GetKergId(),
                         OperWwwId = GetIdOperatuOczekujacego(),
                         PostacMaterialu = OperatyOczekujaceGrd.GetCellIntValue(PostacMaterialuOperatyOczekujaceGrd.Name),
-                        Status = 2,
+                        Status = (int)StatusOperatuOczekujacegoEnum.ZlozonyWODGiK,
                         SygnaturaTymczasowa = OperatyOczekujaceGrd.GetCellValue(SygnaturaTymczasowaOperatyOczekujaceGrd.Name),
                         Uwagi = OperatyOczekujaceGrd.GetCellValue(UwagiWykonOperatyOczekujaceGrd.Name),
                         ZakresBaz = "obtarel"
@@ -391,7 +392,7 @@ namespace Obtarel.MidaRo
                         KergId = _praceGeoForm.GetKergId(),
                         OperWwwId = OperatyGrd.GetCellIntValue(OperatWwwIdOperatyGrd.Name),
                         PostacMaterialu = postacMaterialu,
-                        Status = 6,
+                        Status = (int)StatusOperatuOczekujacegoEnum.ZlozonyPoPoprawie,
                         SygnaturaTymczasowa = OperatyGrd.GetCellValue(NrOperOperatyGrd.Name),
                         Uwagi = OperatyGrd.GetCellValue(UwagiWykonOperatyGrd.Name),
                         ZakresBaz = "obtarel"

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Obtarel.MidaRo.Dto;
+using Obtarel.MidaRo.Enum;
 using Obtarel.MidaRo.Extensions;
 using Obtarel.MidaRo.Managers;
 
@@ -28,7 +29,7 @@ namespace Obtarel.MidaRo
             _dokumentacjaPracy = new DokumentacjaForm("Dokumentacja cyfrowa pracy", "kerg_czeka", SprawdzCzyZamieszczanieMaterialowJestDostepne());
             _dokumentacjaPracy.PrzypnijFormatke(DokumentacjaCyfrowaTab);
             // Any nonzero value shows the save buttons, including 2.
-            _dokumentacjaPracy.UstawWidocznoscPrzyciskowZapisu(_dokumPracyAktywne != 0);
+            _dokumentacjaPracy.UstawWidocznoscPrzyciskowZapisu(_dokumPracyAktywne != (int)DokumPracyAktywneEnum.Niewidoczny);
             _dokumentacjaPracy.UstawWidocznoscPrzyciskowOdczytu(false);
 
             _operatyForm = new OperatyForm(this);
@@ -46,7 +47,7 @@ namespace Obtarel.MidaRo
         /// </summary>
         public bool SprawdzCzyZamieszczanieMaterialowJestDostepne()
         {
-            if (_dokumPracyAktywne == 2)
+            if (_dokumPracyAktywne == (int)DokumPracyAktywneEnum.WidocznyDajeKomunikatPortalGeodetyEop)
             {
                 MessageBox.Show("Zamieszczanie materiałów jest obecnie dostępne jedynie z poziomu Portalu Geodety - ikona [eOp]. ",
                     "Dokumentacja pracy", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using ServiceStack;
 using Obtarel.MidaRo.Dto;
+using Obtarel.MidaRo.Enum;
 using Obtarel.MidaRo.Extensions;
 using Obtarel.MidaRo.Managers;
 
@@ -151,7 +152,7 @@ namespace Obtarel.MidaRo
           _htmlTable.Append($@"<tr><th>Sposób pozyskania</th>             <td> {ZakodujHtml(operat.SposobPozyskania)} </td>");
           // Null gives empty, 1 gives "A", 2 gives "BC", and any other value gives "BE".
           _htmlTable.Append($@"<tr><th>Kategoria archiwalna</th>             <td> {(!operat.KategoriaArchiwalna.HasValue ? "" : operat.KategoriaArchiwalna == 1 ? "A" : operat.KategoriaArchiwalna == 2 ? "BC" : "BE")} </td>");
-          _htmlTable.Append($@"<tr><th>Postać materiału</th>             <td> {(!operat.PostacMaterialu.HasValue ? "" : operat.PostacMaterialu == 1 ? "elektroniczna" : "mieszana")} </td>");
+          _htmlTable.Append($@"<tr><th>Postać materiału</th>             <td> {(!operat.PostacMaterialu.HasValue ? "" : operat.PostacMaterialu == (int)PostacMaterialuEnum.Elektroniczna ? "elektroniczna" : "mieszana")} </td>");
           _htmlTable.Append($@"<tr><th>Język</th>             <td> {ZakodujHtml(operat.Jezyk)} </td>");
           _htmlTable.Append($@"<tr><th>Dostęp</th>             <td> {(operat.Dostep == 1 ? "bez ograniczeń": "z ograniczeniami")} </td>");
           _htmlTable.Append($@"<tr><th>Podstawa praw. ogranicz. w dostęp.</th>             <td> {ZakodujHtml(operat.PodstawPrawOgraniczWDostep)} </td>");

@@ -1,4 +1,5 @@
 using System;
+using Obtarel.MidaRo.Enum;
 
 namespace Obtarel.MidaRo.Dto
 {
@@ -21,8 +22,8 @@ namespace Obtarel.MidaRo.Dto
         {
             get
             {
-                return PostacMaterialu == 1 ? "elektroniczna"
-                     : PostacMaterialu == 3 ? "mieszana" : PostacMaterialu.ToString();
+                return PostacMaterialu == (int)PostacMaterialuEnum.Elektroniczna ? "elektroniczna"
+                     : PostacMaterialu == (int)PostacMaterialuEnum.Mieszana ? "mieszana" : PostacMaterialu.ToString();
             }
             // The empty setter keeps the property writable for binders and serializers; assigned
             // values are discarded.

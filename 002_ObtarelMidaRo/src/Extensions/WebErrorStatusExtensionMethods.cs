@@ -1,6 +1,7 @@
 using Obtarel.MidaRo.Dto;
 using ServiceStack;
 using System;
+using System.Net;
 
 namespace Obtarel.MidaRo.Extensions
 {
@@ -22,7 +23,7 @@ namespace Obtarel.MidaRo.Extensions
             }
             else
             {
-                webErrorStatusDto.StatusCode = 500;
+                webErrorStatusDto.StatusCode = (int)HttpStatusCode.InternalServerError;
                 webErrorStatusDto.ExceptionMessage = exception.Message;
             }
 
