@@ -32,7 +32,7 @@ namespace Obtarel.MidaRo
         private const string ZweryfikowanyPozytywnie = "zweryfikowany pozytywnie";
 
         private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label PostacMaterialuLbl;
         private System.Windows.Forms.ComboBox PostacMaterialuCbBox;
         private System.Windows.Forms.Label UwagiWykonLbl;
         private System.Windows.Forms.TextBox UwagiWykonTxtBox;
@@ -183,7 +183,7 @@ namespace Obtarel.MidaRo
                 DokumentyGrd.DataSource = source;
             }
         }
-        private void OperatyDoPracyForm_FormClosed(object sender, FormClosedEventArgs e)
+        private void KompletowanieOperatuForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {
@@ -285,7 +285,7 @@ namespace Obtarel.MidaRo
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.PostacMaterialuLbl = new System.Windows.Forms.Label();
             this.PostacMaterialuCbBox = new System.Windows.Forms.ComboBox();
             this.UwagiWykonLbl = new System.Windows.Forms.Label();
             this.UwagiWykonTxtBox = new System.Windows.Forms.TextBox();
@@ -326,7 +326,7 @@ namespace Obtarel.MidaRo
             // 
             // panel2
             // 
-            this.panel2.Controls.Add(this.label1);
+            this.panel2.Controls.Add(this.PostacMaterialuLbl);
             this.panel2.Controls.Add(this.PostacMaterialuCbBox);
             this.panel2.Controls.Add(this.UwagiWykonLbl);
             this.panel2.Controls.Add(this.UwagiWykonTxtBox);
@@ -338,14 +338,14 @@ namespace Obtarel.MidaRo
             this.panel2.Size = new System.Drawing.Size(940, 37);
             this.panel2.TabIndex = 10;
             // 
-            // label1
+            // PostacMaterialuLbl
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(550, 12);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(90, 13);
-            this.label1.TabIndex = 11;
-            this.label1.Text = "Postać materiału:";
+            this.PostacMaterialuLbl.AutoSize = true;
+            this.PostacMaterialuLbl.Location = new System.Drawing.Point(550, 12);
+            this.PostacMaterialuLbl.Name = "PostacMaterialuLbl";
+            this.PostacMaterialuLbl.Size = new System.Drawing.Size(90, 13);
+            this.PostacMaterialuLbl.TabIndex = 11;
+            this.PostacMaterialuLbl.Text = "Postać materiału:";
             // 
             // PostacMaterialuCbBox
             // 
@@ -657,7 +657,7 @@ namespace Obtarel.MidaRo
             this.Name = "KompletowanieOperatuForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Edycja operatu dla pracy";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OperatyDoPracyForm_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.KompletowanieOperatuForm_FormClosed);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.ZarzadzDokTS.ResumeLayout(false);

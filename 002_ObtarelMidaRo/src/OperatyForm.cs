@@ -301,8 +301,8 @@ namespace Obtarel.MidaRo
 
                 // Sending is blocked while any filed record of this job has a status other than
                 // "zweryfikowany pozytywnie". An empty filed list passes.
-                var operatyWystepujaceNaPolecenie = OperatyGrd.GetAllValuesFromColumn(StatusOperatyGrd).Where(s => s != "zweryfikowany pozytywnie");
-                if (operatyWystepujaceNaPolecenie.Any())
+                var statusyNiezweryfikowanychOperatow = OperatyGrd.GetAllValuesFromColumn(StatusOperatyGrd).Where(s => s != "zweryfikowany pozytywnie");
+                if (statusyNiezweryfikowanychOperatow.Any())
                 {
                     MessageBox.Show(@"Nie można wysłać, ponieważ poprzednio wysłany operat elektroniczny nie został jeszcze zweryfikowany pozytywnie.", 
                         @"Operat", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

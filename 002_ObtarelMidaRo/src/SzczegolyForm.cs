@@ -195,14 +195,13 @@ namespace Obtarel.MidaRo
         // rebuilding.
         if (_htmlTable == null)
         {
-          var odp = DictionariesManager.DajSlownikKdokRodz();
-          var eRodzaje = odp.Response;
+          var rodzajeDokumentow = DictionariesManager.DajSlownikKdokRodz().Response;
           // Only types with NazdokId take part, and only the name and prefix are kept.
-          var eRodzajeE = eRodzaje.Where(s => s.NazdokId != null).Select(s => new { s.Nazwa, s.Prefix });
+          var wzorceRodzajow = rodzajeDokumentow.Where(s => s.NazdokId != null).Select(s => new { s.Nazwa, s.Prefix });
           _htmlTable = new StringBuilder();
           _htmlTable.Append(GetStylSzczegolow(240));
           _htmlTable.Append($@"<tr><th>Rodzaj dokumentu(szczegółowy)</th><td><b>Wzorzec</b></td>");
-          foreach (var element in eRodzajeE)
+          foreach (var element in wzorceRodzajow)
           {
             // An empty or null prefix is shown as "brak wzorca" instead of a blank cell.
             var prefix = element.Prefix.IsNullOrEmpty() ? "brak wzorca" : element.Prefix;

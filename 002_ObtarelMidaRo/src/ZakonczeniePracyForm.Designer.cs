@@ -61,7 +61,7 @@ namespace Obtarel.MidaRo
             this.ZakonczeniePracyCb.Name = "ZakonczeniePracyCb";
             this.ZakonczeniePracyCb.Size = new System.Drawing.Size(165, 21);
             this.ZakonczeniePracyCb.TabIndex = 1;
-            this.ZakonczeniePracyCb.SelectedIndexChanged += new System.EventHandler(this.ZakonczeniePracyCb_TextChanged);
+            this.ZakonczeniePracyCb.SelectedIndexChanged += new System.EventHandler(this.ZakonczeniePracyCb_SelectedIndexChanged);
             // 
             // OpisCzesciTxtBox
             // 

@@ -23,7 +23,7 @@ namespace Obtarel.MidaRo
             ZakonczeniePracyCb.SelectedIndex = 0;
         }
 
-        private void ZakonczeniePracyCb_TextChanged(object sender, EventArgs e)
+        private void ZakonczeniePracyCb_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The description is editable only for "w części" (index 1). Switching back clears it,
             // so no leftover text is sent as CzescDotyczy.
