@@ -68,8 +68,7 @@ namespace Obtarel.MidaRo
                 // DefaultSearchDto sends.
                 filters.Add(new FilteringRuleDto { Field = DataZakonczenia, Operator = FilteringOperators.Contains, Value = PraceZakonczoneChbx.Checked.ToString(), IgnoreCase = false });
 
-                var searchDto = new PostGeodetaPraceGeodezyjneSearchDto { Filter = new FilteringInfoDto { Filters = filters.ToArray(), Logic = AndLogic } };
-                this.SearchDto = searchDto;
+                this.SearchDto = new PostGeodetaPraceGeodezyjneSearchDto { Filter = new FilteringInfoDto { Filters = filters.ToArray(), Logic = AndLogic } };
                 // SearchDto is assigned first because setting DialogResult closes the modal
                 // dialog, and the caller reads SearchDto once ShowDialog returns OK.
                 DialogResult = DialogResult.OK;

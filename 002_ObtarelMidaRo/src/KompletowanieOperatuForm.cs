@@ -209,10 +209,9 @@ namespace Obtarel.MidaRo
             }
         }
 
-        public static void AktualizujOperat(PutOperatDto daneDoAktualizacji, System.Func<PutOperatDto, string> aktualizujOperat)
+        public static void AktualizujOperat(PutOperatDto daneDoAktualizacji, Func<PutOperatDto, string> aktualizujOperat)
         {
-            var akcja = aktualizujOperat;
-            akcja(daneDoAktualizacji);
+            aktualizujOperat(daneDoAktualizacji);
         }
 
         /// <summary>

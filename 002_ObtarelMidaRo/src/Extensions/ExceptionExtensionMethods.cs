@@ -9,8 +9,7 @@ namespace Obtarel.MidaRo.Extensions
         {
             // The log entry is written before the modal box blocks, so it exists while the user
             // reads the message.
-            var now = DateTime.Now;
-            LogCreator.AddInformationToLogFile(now, exception.Message, exception.StackTrace);
+            LogCreator.AddInformationToLogFile(DateTime.Now, exception.Message, exception.StackTrace);
             MessageBox.Show($"{exception.Message}{Environment.NewLine}{Environment.NewLine}Więcej informacji znajdziesz w logach.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }

@@ -38,9 +38,7 @@ namespace Obtarel.MidaRo.Managers
             foreach (var item in dostepneProtoloyBezpieczenstwa)
             {
                 LogCreator.AddInformationToLogFile(item.ToString(), string.Empty);
-                // GetHashCode of an int-based enum value returns that integer, so this cast turns
-                // the boxed item back into its flag.
-                var protokol = (SecurityProtocolType)item.GetHashCode();
+                var protokol = (SecurityProtocolType)item;
                 switch (protokol)
                 {
                     case SecurityProtocolType.Tls:

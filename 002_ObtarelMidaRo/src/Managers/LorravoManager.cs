@@ -765,7 +765,7 @@ namespace Obtarel.MidaRo.Managers
                 {
                     CookieContainer = LoginForm.Cookies
                 };
-                var post = client.Post<PostPracaZakonczDto>($"api/geodeta/prace/przyjete/{kergId}/zakoncz", postPracaZakonczDto);
+                client.Post<PostPracaZakonczDto>($"api/geodeta/prace/przyjete/{kergId}/zakoncz", postPracaZakonczDto);
             }
             catch (WebServiceException exception)
             {
