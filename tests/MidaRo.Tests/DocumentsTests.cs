@@ -10,7 +10,7 @@ using static MidaRo.Tests.WorksTests;
 
 namespace MidaRo.Tests
 {
-    /// <summary>Jobs 17-18: the work's digital documentation and its outgoing documents.</summary>
+    /// <summary>The work's digital documentation and its outgoing documents.</summary>
     [Collection("ui")]
     public class DocumentsTests
     {
@@ -26,7 +26,7 @@ namespace MidaRo.Tests
             Server.Dane.Dokumenty.Where(d => d.Owner == "kerg_czeka" && d.OwnerId == kergId).Select(d => d.Nazwa).ToArray();
 
         [Fact]
-        public void Job17_a_drawing_from_disk_and_the_one_open_in_the_cad_are_posted_with_their_certificates()
+        public void A_drawing_from_disk_and_the_one_open_in_the_cad_are_posted_with_their_certificates()
         {
             var form = OpenWorks();
             Select(form.Get<DataGridView>("PraceGrd"), "KergIdPraceGrd", 1004);
@@ -44,7 +44,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job17_a_drawing_without_its_certificate_is_refused_whatever_the_case_of_its_extension()
+        public void A_drawing_without_its_certificate_is_refused_whatever_the_case_of_its_extension()
         {
             var form = OpenWorks();
             Select(form.Get<DataGridView>("PraceGrd"), "KergIdPraceGrd", 1003);
@@ -57,7 +57,7 @@ namespace MidaRo.Tests
         [Theory]
         [InlineData("2")]
         [InlineData("0")]
-        public void Job17_configuration_blocks_posting_with_a_notice_or_hides_the_buttons(string value)
+        public void Configuration_blocks_posting_with_a_notice_or_hides_the_buttons(string value)
         {
             const string key = "gbroboty.webewid.pg.dokum_pracy_aktywne";
             Server.Dane.Konfiguracja[key] = value;
@@ -77,7 +77,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job18_outgoing_documents_are_listed_kcd_marked_saved_and_opened_in_the_cad()
+        public void Outgoing_documents_are_listed_kcd_marked_saved_and_opened_in_the_cad()
         {
             var form = OpenWorks();
             Tab(form, "DokumentacjaTc", "DokumentyWychodzaceTab");
@@ -97,7 +97,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job18_a_work_blocked_by_its_agreement_asks_for_the_fee_agreement_first()
+        public void A_work_blocked_by_its_agreement_asks_for_the_fee_agreement_first()
         {
             var form = OpenWorks();
             Tab(form, "DokumentacjaTc", "DokumentyWychodzaceTab");

@@ -9,12 +9,12 @@ using static MidaRo.Tests.Ui;
 
 namespace MidaRo.Tests
 {
-    /// <summary>Job 31: the public calls of 002 that no screen makes.</summary>
+    /// <summary>The public calls of Obtarel.MidaRo that no screen makes.</summary>
     [Collection("ui")]
     public class ManagersTests
     {
         [Fact]
-        public void Job31_initialize_creates_the_log_file_and_reads_token_and_url_from_the_command_line()
+        public void Initialize_creates_the_log_file_and_reads_token_and_url_from_the_command_line()
         {
             var log = Path.Combine(Root, "log", "session.log");
             ApplicationManager.Initialize();
@@ -30,7 +30,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job31_fee_agreement_is_read_for_the_work()
+        public void Fee_agreement_is_read_for_the_work()
         {
             LogIn();
             Assert.True(LorravoManager.SprawdzCzyOplataJestUzgodniona(1003, "token").response.has_pending_prot_uzgod);
@@ -38,7 +38,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job31_web_errors_keep_the_server_status_and_code_and_others_become_500()
+        public void Web_errors_keep_the_server_status_and_code_and_others_become_500()
         {
             LogIn();
             var client = new JsonServiceClient(LoginForm.AdresSerwera) { CookieContainer = LoginForm.Cookies };

@@ -12,7 +12,7 @@ using static MidaRo.Tests.WorksTests;
 
 namespace MidaRo.Tests
 {
-    /// <summary>Jobs 19-27: the operaty tab, its pending and accepted operaty and their windows.</summary>
+    /// <summary>The operaty tab, its pending and accepted operaty and their windows.</summary>
     [Collection("ui")]
     public class OperatyTests
     {
@@ -43,7 +43,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job19_accepted_and_pending_lists_with_counts_in_the_tab_titles()
+        public void Accepted_and_pending_lists_with_counts_in_the_tab_titles()
         {
             var operaty = OpenOperaty(1001);
             Assert.Equal(new[] { "P.1465.2024.501" }, Column(Accepted(operaty), "NrOperOperatyGrd"));
@@ -53,7 +53,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job20_22_pending_operaty_are_added_with_numbered_signatures_and_deleted_on_yes()
+        public void Pending_operaty_are_added_with_numbered_signatures_and_deleted_on_yes()
         {
             var operaty = OpenOperaty(1004);
             var add = operaty.Get<ToolStripButton>("DodajOperatOczekujacyBtn");
@@ -75,7 +75,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job22_23_operaty_sent_to_odgik_can_be_neither_deleted_nor_sent_again()
+        public void Operaty_sent_to_odgik_can_be_neither_deleted_nor_sent_again()
         {
             var sent = AddPending(1003, "złożony w ODGiK", 1);
             var operaty = OpenOperaty(1003);
@@ -87,7 +87,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job21_edit_a_pending_operat_its_documents_and_save_on_close()
+        public void Edit_a_pending_operat_its_documents_and_save_on_close()
         {
             var pending = AddPending(1001, "niewysłany", null);
             var file = Path.Combine(Root, "tmp", "protokol.pdf");
@@ -145,7 +145,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job23_send_a_pending_operat_with_the_missing_kinds_prompt_and_the_end_of_work_form()
+        public void Send_a_pending_operat_with_the_missing_kinds_prompt_and_the_end_of_work_form()
         {
             var pending = AddPending(1002, "niewysłany", 1);
             var operaty = OpenOperaty(1002);
@@ -183,7 +183,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job23_sending_needs_the_material_form_and_stops_when_the_missing_kinds_are_refused()
+        public void Sending_needs_the_material_form_and_stops_when_the_missing_kinds_are_refused()
         {
             var noForm = AddPending(1002, "niewysłany", null);
             var operaty = OpenOperaty(1002);
@@ -198,7 +198,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job24_25_an_accepted_operat_returned_for_correction_is_edited_and_sent_again()
+        public void An_accepted_operat_returned_for_correction_is_edited_and_sent_again()
         {
             var accepted = Server.Dane.Operaty.Single(o => o.Lista.OperatWwwId == 501).Lista;
             var operaty = OpenOperaty(1001);
@@ -225,7 +225,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job26_27_operat_details_documentation_and_component_documents_are_listed_saved_and_previewed()
+        public void Operat_details_documentation_and_component_documents_are_listed_saved_and_previewed()
         {
             var operaty = OpenOperaty(1002);
             Select(Accepted(operaty), "NrOperOperatyGrd", "P.1465.2024.502");

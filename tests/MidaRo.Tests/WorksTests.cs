@@ -12,7 +12,7 @@ using static MidaRo.Tests.Ui;
 
 namespace MidaRo.Tests
 {
-    /// <summary>Jobs 14-18: the survey works window, its filter, details and document tabs.</summary>
+    /// <summary>The survey works window, its filter, details and document tabs.</summary>
     [Collection("ui")]
     public class WorksTests
     {
@@ -41,7 +41,7 @@ namespace MidaRo.Tests
             Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value?.ToString()).ToArray());
 
         [Fact]
-        public void Job14_works_window_lists_the_users_works_and_its_tabs_follow_the_selected_row()
+        public void Works_window_lists_the_users_works_and_its_tabs_follow_the_selected_row()
         {
             var form = OpenWorks();
             var grid = form.Get<DataGridView>("PraceGrd");
@@ -58,7 +58,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job15_filter_by_its_fields_clear_and_drop_on_a_second_click()
+        public void Filter_by_its_fields_clear_and_drop_on_a_second_click()
         {
             var form = OpenWorks();
             var grid = form.Get<DataGridView>("PraceGrd");
@@ -82,7 +82,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job15_a_session_ended_under_the_list_asks_for_a_login_then_says_why_and_leaves_no_splash()
+        public void A_session_ended_under_the_list_asks_for_a_login_then_says_why_and_leaves_no_splash()
         {
             var form = OpenWorks();
             var button = form.Get<ToolStripButton>("OknoFiltrowaniaBtn");
@@ -93,7 +93,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job16_details_window_shows_the_selected_work()
+        public void Details_window_shows_the_selected_work()
         {
             var form = OpenWorks();
             Select(form.Get<DataGridView>("PraceGrd"), "KergIdPraceGrd", 1003);
