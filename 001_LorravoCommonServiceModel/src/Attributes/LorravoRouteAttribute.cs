@@ -65,7 +65,7 @@ namespace Lorravo.Common.ServiceModel.Attributes
         }
 
         /// <summary>
-        /// base.Equals is called twice; the route fields and Preset must both match.
+        /// The route fields and Preset must both match.
         /// </summary>
         protected bool Equals(LorravoRouteAttribute other)
         {
@@ -73,7 +73,7 @@ namespace Lorravo.Common.ServiceModel.Attributes
                 return false;
             if (Preset != other.Preset)
                 return false;
-            return base.Equals(other);
+            return true;
         }
 
         public override bool Equals(object obj)

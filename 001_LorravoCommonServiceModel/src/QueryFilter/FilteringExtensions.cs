@@ -13,16 +13,16 @@ namespace Lorravo.Common.ServiceModel.QueryFilter
         /// </summary>
         public static FilteringOperators? ParseOperator(this string op)
         {
-            var l = StringEnumMaping.Where(pair => pair.Value.Contains(op.ToLower())).ToArray();
+            var matches = StringEnumMaping.Where(pair => pair.Value.Contains(op.ToLower())).ToArray();
 
-            if (!l.Any())
+            if (!matches.Any())
             {
                 throw new FilteringOperatorNotSupportedException(op);
             }
 
             // Single throws if two operators share an alias, so every alias in the table must stay
             // unique.
-            return l.Single().Key;
+            return matches.Single().Key;
         }
 
         /// <summary>
