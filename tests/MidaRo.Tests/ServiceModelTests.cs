@@ -18,7 +18,7 @@ using Xunit;
 
 namespace MidaRo.Tests
 {
-    /// <summary>Jobs 28-30 and ListToDataTable: the public rules of 001 and 002's helpers.</summary>
+    /// <summary>The public rules of Lorravo.Common.ServiceModel, and ListToDataTable of Obtarel.MidaRo.</summary>
     public class ServiceModelTests
     {
         private class AutocompleteRequest : IAutocompleteRequestDto
