@@ -2,7 +2,6 @@ using Obtarel.MidaRo.Dto;
 using Obtarel.MidaRo.Init.Properties;
 using Obtarel.MidaRo.Managers;
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -102,7 +101,7 @@ namespace Obtarel.MidaRo.Init
         {
             // Both out values start empty, so every early return or failure hands the host an
             // empty array and a size of 0.
-            result = new List<double>().ToArray();
+            result = new double[0];
             size = 0;
             try
             {
