@@ -10,14 +10,14 @@ using static MidaRo.Tests.Ui;
 
 namespace MidaRo.Tests
 {
-    /// <summary>Jobs 7-13: the county calls of MidaRoIni.</summary>
+    /// <summary>The county calls of MidaRoIni.</summary>
     [Collection("ui")]
     public class CountyTests
     {
         private static readonly string Data = Path.Combine(Root, "Data");
 
         [Fact]
-        public void Job7_county_extent_is_returned_with_its_size()
+        public void County_extent_is_returned_with_its_size()
         {
             LogIn();
             var (extent, size) = Run(() => { MidaRoIni.PobierzZakresPowiatu(out var e, out var s); return (e, s); });
@@ -26,7 +26,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job7_a_refused_version_offers_the_download_page_and_returns_nothing()
+        public void A_refused_version_offers_the_download_page_and_returns_nothing()
         {
             LogIn();
             var lowest = Server.Dane.NajnizszaWersja;
@@ -45,7 +45,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job8_9_county_name_and_first_gus_number()
+        public void County_name_and_first_gus_number()
         {
             LogIn();
             Assert.Equal("Powiat przykładowy", Run(() => MidaRoIni.PobierzNazwePowiatu()));
@@ -53,7 +53,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job10_county_base_is_inflated_into_data_and_rewritten_only_when_the_server_has_a_newer_one()
+        public void County_base_is_inflated_into_data_and_rewritten_only_when_the_server_has_a_newer_one()
         {
             LogIn();
             var path = Path.Combine(Data, "powiat.fdb");
@@ -79,7 +79,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job11_logo_is_written_once()
+        public void Logo_is_written_once()
         {
             LogIn();
             var path = Path.Combine(Data, "logo.png");
@@ -92,7 +92,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job12_13_owners_dictionary_and_parcel_changes_as_json()
+        public void Owners_dictionary_and_parcel_changes_as_json()
         {
             LogIn();
             var owners = Run(() => MidaRoIni.PobierzSlownikWladajacych());
@@ -102,7 +102,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job7_to_13_without_a_session_say_so_and_offer_the_login_form()
+        public void County_calls_without_a_session_say_so_and_offer_the_login_form()
         {
             if (Run(() => MidaRoIni.SprawdzStatusSesji()))
                 Run(() => MidaRoIni.Wyloguj(), Box("Zostałeś wylogowany"));

@@ -9,7 +9,7 @@ using static MidaRo.Tests.Ui;
 
 namespace MidaRo.Tests
 {
-    /// <summary>Jobs 1-6: login, password change, reset mail, saved addresses, session, logout.</summary>
+    /// <summary>Login, password change, reset mail, saved addresses, session, logout.</summary>
     [Collection("ui")]
     public class LoginTests
     {
@@ -20,7 +20,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job1_login_saves_the_settings_and_the_session_header_and_a_second_login_only_says_so()
+        public void Login_saves_the_settings_and_the_session_header_and_a_second_login_only_says_so()
         {
             // Rounds, as a user logs out and in: each login's splash must be gone with it.
             for (var round = 0; round < 3; round++)
@@ -36,7 +36,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job1_login_form_offers_the_cfg_address_last_and_the_saved_login()
+        public void Login_form_offers_the_cfg_address_last_and_the_saved_login()
         {
             LogOut();
             Settings.Default.Login = "geodeta";
@@ -58,7 +58,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job1_wrong_password_shows_the_server_message_and_the_reset_hint()
+        public void Wrong_password_shows_the_server_message_and_the_reset_hint()
         {
             LogOut();
             var height = 0;
@@ -76,7 +76,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job2_expired_password_is_changed_by_the_rules_then_the_login_is_repeated()
+        public void Expired_password_is_changed_by_the_rules_then_the_login_is_repeated()
         {
             LogOut();
             var messages = new System.Collections.Generic.List<string>();
@@ -112,7 +112,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job3_reset_mail_is_requested_for_a_known_user_and_refused_for_an_unknown_one()
+        public void Reset_mail_is_requested_for_a_known_user_and_refused_for_an_unknown_one()
         {
             LogOut();
             Run(() => MidaRoIni.Zaloguj(Host.Handle), Dialog<LoginForm>(f =>
@@ -131,7 +131,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job4_address_label_clears_the_saved_addresses_only_on_yes()
+        public void Address_label_clears_the_saved_addresses_only_on_yes()
         {
             LogOut();
             Settings.Default.PreviousUrls = new System.Collections.Specialized.StringCollection { "http://127.0.0.1:2" };
@@ -152,7 +152,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job5_session_status_follows_login_and_logout_and_a_second_logout_says_nothing()
+        public void Session_status_follows_login_and_logout_and_a_second_logout_says_nothing()
         {
             LogIn();
             Assert.True(Run(() => MidaRoIni.SprawdzStatusSesji()));
@@ -162,7 +162,7 @@ namespace MidaRo.Tests
         }
 
         [Fact]
-        public void Job6_logout_notice_closes_itself()
+        public void Logout_notice_closes_itself()
         {
             LogIn();
             var started = DateTime.Now;
