@@ -371,12 +371,15 @@ namespace Obtarel.MidaRo
                         // The new password is copied into the box so that the second Zaloguj call
                         // posts it instead of the old one.
                         HasloPassBx.Text = form.NewPasswordPassBx.Text;
-                        // A repeated login that fails leaves the dialog without OK.
-                        if (Zaloguj()?.status != 1) break;
+                        // A repeated login that fails ends the dialog with Cancel, as below.
+                        if (Zaloguj()?.status != 1) { DialogResult = DialogResult.Cancel; break; }
                         UzyskajDaneUzytkownika();
                         LogCreator.AddInformationToLogFile(DateTime.Now, $"zmiana hasła zakończona pomyślnie");
                         DialogResult = DialogResult.OK;
                     }
+                    // The dialog is hidden: Windows ends it with Cancel, but Mono leaves its owner
+                    // disabled unless the result is set.
+                    else DialogResult = DialogResult.Cancel;
                     break;
                 default:
                     LogCreator.AddInformationToLogFile(DateTime.Now, $"nierozpoznany status logowania: {response.status}");

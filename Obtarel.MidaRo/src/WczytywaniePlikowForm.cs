@@ -135,8 +135,8 @@ namespace Obtarel.MidaRo
 				var nazwaPliku = Path.GetFileName(sciezkaDoPliku);
 				var rodzaj = row.Cells[RodzajWczytywaniePlikowGrd.Name].EditedFormattedValue.ToString();
 
-				// Extension match is case-sensitive, so ".KCD" skips both checks.
-				if (rozszerzenie == FormatKcd)
+				// The extension test ignores case, as DokumentacjaForm's does, so ".KCD" gets both checks.
+				if (String.Equals(rozszerzenie, FormatKcd, StringComparison.OrdinalIgnoreCase))
 				{
 					var walidacja = KcdCertManager.CheckKcdCert(sciezkaDoPliku);
 					if (!walidacja.IsEmpty())
@@ -189,7 +189,7 @@ namespace Obtarel.MidaRo
 			var nazwaPliku = Path.GetFileName(plik);
 			var rozszerzenie = Path.GetExtension(plik);
 
-			if (rozszerzenie == FormatKcd)
+			if (String.Equals(rozszerzenie, FormatKcd, StringComparison.OrdinalIgnoreCase))
 			{
 				var result = KcdCertManager.CheckKcdCert(plik);
 				// A .kcd that fails its check here is skipped silently and stays at "0%".

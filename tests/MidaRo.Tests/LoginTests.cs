@@ -79,6 +79,9 @@ namespace MidaRo.Tests
         public void Expired_password_is_changed_by_the_rules_then_the_login_is_repeated()
         {
             LogOut();
+            // The change window closed without a change: no login, and the host takes input again.
+            Assert.False(Run(() => MidaRoIni.Zaloguj(Host.Handle), LoginAs("wygasly", "Stare123!"), Box("Hasło wygasło"), Dialog<ChangePasswordForm>(f => f.Close())));
+            Assert.True(Run(() => Host.Enabled), "host wyłączony");
             var messages = new System.Collections.Generic.List<string>();
             Assert.True(Run(() => MidaRoIni.Zaloguj(Host.Handle), LoginAs("wygasly", "Stare123!"), Box("Hasło wygasło"), Dialog<ChangePasswordForm>(f =>
             {

@@ -92,6 +92,9 @@ namespace MidaRo.Tests
             var pending = AddPending(1001, "niewysłany", null);
             var file = Path.Combine(Root, "tmp", "protokol.pdf");
             File.WriteAllText(file, "protokół graniczny");
+            var drawing = Path.Combine(Root, "tmp", "PLAN.KCD");
+            File.WriteAllText(drawing, "rysunek");
+            File.WriteAllText(drawing + ".cert", "certyfikat");
             var operaty = OpenOperaty(1001);
             Select(Pending(operaty), "SygnaturaTymczasowaOperatyOczekujaceGrd", pending.SygnaturaTymczasowa);
             Dokument Stored() => Server.Dane.Dokumenty.SingleOrDefault(d => d.Owner == "operat" && d.OwnerId == pending.Id);
@@ -103,6 +106,8 @@ namespace MidaRo.Tests
                     f.Get<TextBox>("SygnaturaTxtBox").Text = "P-1001 poprawiona";
                     f.Get<TextBox>("UwagiWykonTxtBox").Text = "kompletny";
                     f.Get<ComboBox>("PostacMaterialuCbBox").SelectedIndex = 1;
+                    f.Get<ToolStripButton>("DodajDokBtn").PerformClick();
+                    Assert.Null(Stored());
                     f.Get<ToolStripButton>("DodajDokBtn").PerformClick();
                     Assert.Equal("Protokół graniczny", Stored().Rodzaj);
                     var kinds = f.Get<DataGridView>("RodzajeDokumentowGrd");
@@ -121,6 +126,16 @@ namespace MidaRo.Tests
                     window.Close();
                     f.Close();
                 }),
+                Dialog<WczytywaniePlikowForm>(f =>
+                {
+                    // An upper-case .KCD whose certificate is on disk but not in a row is refused too.
+                    f.Get<ToolStripButton>("DodajPlikiTSBtn").PerformClick();
+                    f.Get<DataGridView>("PlikiGrd").Rows[0].Cells["RodzajWczytywaniePlikowGrd"].Value = "Plik KCD";
+                    f.Get<ToolStripButton>("WyslijPlikiTSBtn").PerformClick();
+                    f.Get<ToolStripButton>("ZamknijTSBtn").PerformClick();
+                }),
+                FileDialog(drawing),
+                Box("PLAN.KCD - nie wybrano pliku certyfikatu"),
                 Dialog<WczytywaniePlikowForm>(f =>
                 {
                     f.Get<ToolStripButton>("DodajPlikiTSBtn").PerformClick();
