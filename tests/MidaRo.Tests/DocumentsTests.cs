@@ -14,7 +14,7 @@ namespace MidaRo.Tests
     [Collection("ui")]
     public class DocumentsTests
     {
-        private static string Drawing(string name, bool withCertificate)
+        internal static string Drawing(string name, bool withCertificate)
         {
             var path = Path.Combine(Root, "tmp", name);
             File.WriteAllText(path, "rysunek " + name);

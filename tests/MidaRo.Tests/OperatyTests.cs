@@ -92,9 +92,7 @@ namespace MidaRo.Tests
             var pending = AddPending(1001, "niewysłany", null);
             var file = Path.Combine(Root, "tmp", "protokol.pdf");
             File.WriteAllText(file, "protokół graniczny");
-            var drawing = Path.Combine(Root, "tmp", "PLAN.KCD");
-            File.WriteAllText(drawing, "rysunek");
-            File.WriteAllText(drawing + ".cert", "certyfikat");
+            var drawing = DocumentsTests.Drawing("PLAN.KCD", true);
             var operaty = OpenOperaty(1001);
             Select(Pending(operaty), "SygnaturaTymczasowaOperatyOczekujaceGrd", pending.SygnaturaTymczasowa);
             Dokument Stored() => Server.Dane.Dokumenty.SingleOrDefault(d => d.Owner == "operat" && d.OwnerId == pending.Id);
